@@ -12,7 +12,7 @@ public class TouchArrowController : MonoBehaviour {
     /// Each arrow must exist by that exact name, or Find returns null and Awake throws.
     /// </summary>
     public virtual void Awake() {
-        this.UP = GameObject.Find("UP").GetComponent<GUITexture>();
+        UP = GameObject.Find("UP").GetComponent<GUITexture>();
         DOWN = GameObject.Find("DOWN").GetComponent<GUITexture>();
         LEFT = GameObject.Find("LEFT").GetComponent<GUITexture>();
         RIGHT = GameObject.Find("RIGHT").GetComponent<GUITexture>();
@@ -22,15 +22,14 @@ public class TouchArrowController : MonoBehaviour {
     /// fingers on one arrow add up.
     /// </summary>
     public virtual void Update() {
-        int x = 0;
-        Touch[] y = Input.touches;
-        for (int z = y.Length; x < z; x++) {
+        Touch[] touches = Input.touches;
+        for (int i = 0; i < touches.Length; i++) {
             // Only Stationary touches count, so a finger that slides or has just landed gives no
             // force that frame.
-            if (y[x].phase == TouchPhase.Stationary && this.UP.HitTest(y[x].position)) GetComponent<Rigidbody>().AddForce(Vector3.forward * speed);
-            if (y[x].phase == TouchPhase.Stationary && DOWN.HitTest(y[x].position)) GetComponent<Rigidbody>().AddForce(Vector3.back * speed);
-            if (y[x].phase == TouchPhase.Stationary && LEFT.HitTest(y[x].position)) GetComponent<Rigidbody>().AddForce(Vector3.left * speed);
-            if (y[x].phase == TouchPhase.Stationary && RIGHT.HitTest(y[x].position)) GetComponent<Rigidbody>().AddForce(Vector3.right * speed);
+            if (touches[i].phase == TouchPhase.Stationary && UP.HitTest(touches[i].position)) GetComponent<Rigidbody>().AddForce(Vector3.forward * speed);
+            if (touches[i].phase == TouchPhase.Stationary && DOWN.HitTest(touches[i].position)) GetComponent<Rigidbody>().AddForce(Vector3.back * speed);
+            if (touches[i].phase == TouchPhase.Stationary && LEFT.HitTest(touches[i].position)) GetComponent<Rigidbody>().AddForce(Vector3.left * speed);
+            if (touches[i].phase == TouchPhase.Stationary && RIGHT.HitTest(touches[i].position)) GetComponent<Rigidbody>().AddForce(Vector3.right * speed);
         }
     }
     public virtual void Main() {
